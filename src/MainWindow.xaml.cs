@@ -1,4 +1,3 @@
-using Telerik.Windows.Data;
 using System;
 using System.Collections.ObjectModel;
 using System.Windows;
